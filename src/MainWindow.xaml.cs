@@ -10,15 +10,5 @@ namespace PriraVan
     /// </summary>
     public partial class MainWindow : Window
     {
-        /// <summary>
-        /// Row type for the grid; its property names must match the column Binding paths exactly,
-        /// including lowercase status.
-        /// </summary>
-        public class APIData
-        {
-            public string status{ get; set; }
-            public string BigDiameter{ get; set; }
-            public string SmallDiameter{ get; set; }
-        }
     }
 }
